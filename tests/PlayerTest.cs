@@ -24,6 +24,8 @@ public abstract class PlayerTest : IDisposable
 	readonly string dir = Directory.CreateTempSubdirectory ().FullName;
 	Player player;
 	protected readonly HashSet<string> shown = new HashSet<string> ();
+	// Every line printed since the start.
+	protected readonly List<string> log = new List<string> ();
 
 	protected PlayerTest ()
 	{
@@ -43,6 +45,7 @@ public abstract class PlayerTest : IDisposable
 	{
 		File.WriteAllText ("PlayerPrefs.txt", prefs);
 		shown.Clear ();
+		log.Clear ();
 		player = new Player (args);
 	}
 
@@ -57,6 +60,7 @@ public abstract class PlayerTest : IDisposable
 	protected List<string> Input (params string[] lines)
 	{
 		var printed = lines.SelectMany (l => player.Play (l)).ToList ();
+		log.AddRange (printed);
 		foreach (var token in printed.SelectMany (l => Regex.Matches (l, "\\S+=\"[^\"]*\"|\\S+"))) {
 			if (token.Value == "scene") {
 				shown.Clear ();
@@ -97,23 +101,24 @@ public abstract class PlayerTest : IDisposable
 	}
 
 	/// <summary>
-	/// The chute whose item shows its last sprite and lands on the next tick, or -1.
+	/// The chute whose item shows the sprite of that step, or -1; from step 4 it lands on the next
+	/// tick.
 	/// </summary>
-	protected int Landing ()
+	protected int At (int step)
 	{
-		return Array.FindIndex (Chutes, c => shown.Contains (string.Format (c, 4)));
+		return Array.FindIndex (Chutes, c => shown.Contains (string.Format (c, step)));
 	}
 
 	/// <summary>
 	/// Waits for an item at its last step, puts the catcher at its chute's position or at the next
 	/// one, and plays until it lands. Returns the chute and the landing frame's line.
 	/// </summary>
-	protected (int chute, string line) Land (bool atItsPosition, Func<int, string> move = null)
+	protected (int chute, string line) Land (bool atItsPosition)
 	{
-		Until (_ => Landing () >= 0);
-		int chute = Landing ();
+		Until (_ => At (4) >= 0);
+		int chute = At (4);
 		int position = atItsPosition ? chute / 3 : (chute / 3 + 1) % 4;
-		Frame (move == null ? Positions[position] : move (position));
+		Frame (Positions[position]);
 		return (chute, Until (l => l.Contains ("sound okmuz") || l.Contains ("sound rozmuz")));
 	}
 }
