@@ -26,11 +26,11 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// A position in the world; nothing here reads its coordinates, as nothing is drawn or heard.
+	/// </summary>
 	public struct Vector3
 	{
-		public float x;
-		public float y;
-		public float z;
 	}
 
 	public struct Touch
@@ -45,7 +45,7 @@ namespace UnityEngine
 	public class Transform
 	{
 		public string name { get; internal set; }
-		public Vector3 position { get; set; }
+		public Vector3 position { get; }
 	}
 
 	public class Component
