@@ -107,7 +107,7 @@ namespace UnityEngine
 		/// </summary>
 		internal static void Send (string objectName, string method)
 		{
-			if (objectName != null && scene.TryGetValue (objectName, out var o) && o.active) {
+			if (scene.TryGetValue (objectName, out var o) && o.active) {
 				foreach (var script in o.components.OfType<MonoBehaviour> ()) {
 					Call (script, method);
 				}
