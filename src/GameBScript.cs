@@ -297,9 +297,9 @@ public class GameBScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Keys are read only when running in the Windows editor; touch is read only on iPhone and
-    /// Android. Other platforms get no input here. Catcher moves and the sound toggle work even
-    /// while paused.
+    /// Keys are read only when running in the Windows editor; touch is read only on iPhone,
+    /// Windows Store ARM and Android. Other platforms get no input here. Catcher moves and the
+    /// sound toggle work even while paused.
     /// </summary>
     void Pressed()
     {
@@ -404,7 +404,7 @@ public class GameBScript : MonoBehaviour
                     gameendbool=false;
                 }}
         }
-        if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
+        if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.WSAPlayerARM || Application.platform == RuntimePlatform.Android)
         {
             // Only the first frame of a single-finger touch counts, so holding or dragging a
             // finger does not repeat the action, and touches with two fingers are ignored.

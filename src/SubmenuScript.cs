@@ -54,8 +54,9 @@ public class SubmenuScript : MonoBehaviour {
 			}
 		}
 		// Device
-		if(Application.platform == RuntimePlatform.Android) {
-			if(Input.touchCount == 1){
+		if(Application.platform == RuntimePlatform.WSAPlayerARM || Application.platform == RuntimePlatform.Android) {
+			// Taps are ignored while the loading text is up, as on the menu's splash.
+			if(gosubmenu && Input.touchCount == 1){
 				if(Input.GetTouch(0).phase == TouchPhase.Began){
 					touch = Input.GetTouch(0);
 					positiontouch = Camera.main.ScreenToWorldPoint(touch.position);

@@ -69,11 +69,11 @@ public class GameTests : PlayerTest
 	}
 
 	[Theory]
-	[InlineData ("GameA")]
-	[InlineData ("GameB")]
-	public void TapsMoveTheCatcherToggleSoundPauseAndLeave (string mode)
+	[InlineData ("GameA", "Android")]
+	[InlineData ("GameB", "WSAPlayerARM")]
+	public void TapsMoveTheCatcherToggleSoundPauseAndLeave (string mode, string platform)
 	{
-		Start ("LANG=RU", "--scene", mode, "--platform", "Android");
+		Start ("LANG=RU", "--scene", mode, "--platform", platform);
 		Frame ();
 		foreach (var (tap, radar) in Taps.Zip (new[] { "radarlv", "radarln", "radarpv", "radarpn" }).Reverse ()) {
 			Frame (tap);

@@ -61,11 +61,11 @@ public class MenuTests : PlayerTest
 		Assert.Equal ("51: -LoadingFont2 +levopravo +submenuen +newgameenniz +newgameenverx", Frame ());
 		Assert.StartsWith ("53: scene GameA", Input ("touch 640 504", "")[0]);
 
-		Start ("", "--scene", "Submenu", "--platform", "Android");
-		Assert.StartsWith ("3: scene GameB", Input ("", "touch 640 389", "")[1]);
+		Start ("", "--scene", "Submenu", "--platform", "WSAPlayerARM");
+		Assert.StartsWith ("53: scene GameB", Input ("wait 51", "touch 640 389", "")[2]);
 
 		Start ("", "--scene", "Submenu", "--platform", "Android");
-		Assert.Equal ("3: " + MenuWithSplash, Input ("", "touch 640 252", "")[1]);
+		Assert.Equal ("53: " + MenuWithSplash, Input ("wait 51", "touch 640 252", "")[2]);
 		Assert.Equal ("FALSE", Pref ("SPLASH"));
 	}
 
