@@ -721,7 +721,7 @@ public class GameAScript : MonoBehaviour {
 						audiobool = false;
 						AudioSource.PlayClipAtPoint (rozmuz, transform.position);
 					}
-					// Misses on items 0..5 play the left bonus animation (sosbool[0]), misses on
+					// Misses on items 0..5 play the left miss animation (sosbool[0]), misses on
 					// 6..8 the right one (sosbool[1]).
 					sosbool [0] = true;
 					// A miss adds one strike mark while the alien is showing and two otherwise;

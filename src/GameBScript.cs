@@ -233,7 +233,7 @@ public class GameBScript : MonoBehaviour
                 if (alienbool)
                 {
                 alien.SetActive(true);
-                if ((alientime = alientime+1)>500)
+                if (++alientime>500)
                 {
                     alienbool=false;
                     alien.SetActive(false);
@@ -246,7 +246,7 @@ public class GameBScript : MonoBehaviour
             // during a miss animation or after game over. When the animation ends, a tick usually
             // fires at once. scores is the number of frames between ticks: at score 0 it is 50, so
             // a tick comes every 51 unpaused frames.
-            if ((time =time+1) > scores && xint<6 && !sosbool[0] && !sosbool[1])
+            if (++time > scores && xint<6 && !sosbool[0] && !sosbool[1])
             {
                 // audiobool is reset at the start of every tick. Jld clears it when a catch or
                 // miss sound plays, and the check below then skips the roll sound for that tick so
@@ -529,7 +529,7 @@ public class GameBScript : MonoBehaviour
     {
         if (xint > 0)
         {
-            if ((xtime = xtime+1)>50)
+            if (++xtime>50)
             {
                 xtime=0;
             }
@@ -540,13 +540,13 @@ public class GameBScript : MonoBehaviour
         else{
             x[0].SetActive(false);}
         }
-        if (xint == 2){{x[0].SetActive(true);}}
+        if (xint == 2){x[0].SetActive(true);}
         if (xint == 3){x[0].SetActive(true);
         if(xtime < 25){
             x[1].SetActive(true);}
         else{
             x[1].SetActive(false);}}
-        if (xint == 4){{x[0].SetActive(true); x[1].SetActive(true);}}
+        if (xint == 4){x[0].SetActive(true); x[1].SetActive(true);}
         if (xint == 5){x[0].SetActive(true);x[1].SetActive(true); 
         if(xtime < 25){
             x[2].SetActive(true);}
@@ -650,7 +650,7 @@ public class GameBScript : MonoBehaviour
         if (sosbool[0]){
         // sostime only resets when it passes 20, so a new animation may reach its first step
         // sooner than 21 frames.
-        if ((sostime = sostime+1)>20){sosstate[0]=sosstate[0]+1;sostime=0;}
+        if (++sostime>20){sosstate[0]=sosstate[0]+1;sostime=0;}
         switch (sosstate[0]){
         case 0:for (int i = 0; i < 5; i++){sosl[i].SetActive(false);}sosl[0].SetActive(true);break;
         case 1:for (int i = 0; i < 5; i++){sosl[i].SetActive(false);}sosl[1].SetActive(true);break;
@@ -665,7 +665,7 @@ public class GameBScript : MonoBehaviour
         }
 
         if(sosbool[1]){
-        if ((sostime = sostime+1)>20){sosstate[1]=sosstate[1]+1;sostime=0;}
+        if (++sostime>20){sosstate[1]=sosstate[1]+1;sostime=0;}
         switch (sosstate[1]){
         case 0:for (int i = 0; i < 5; i++){sosp[i].SetActive(false);}sosp[0].SetActive(true);break;
         case 1:for (int i = 0; i < 5; i++){sosp[i].SetActive(false);}sosp[1].SetActive(true);break;
