@@ -37,7 +37,7 @@ public class GameAScript : MonoBehaviour {
 
 	private int rand;
 	private int score;
-	private int scores;
+	private int interval;
 	private int time;
 	private int alienrand;
 	private int alientime;
@@ -247,9 +247,9 @@ public class GameAScript : MonoBehaviour {
 				}
 			}
 			// One tick of the whole board happens only when the frame counter passes the interval;
-			// at scores = 50 that is every 51 frames, so every active item advances one step at a
+			// at interval = 50 that is every 51 frames, so every active item advances one step at a
 			// time and falling speed depends on frame rate.
-			if (++time > scores && xint<6) {
+			if (++time > interval && xint<6) {
 				if (!audiobool) {
 					audiobool = true;
 				}
@@ -1365,47 +1365,47 @@ public class GameAScript : MonoBehaviour {
 	/// </summary>
 	protected void Scores(){
 		if (score == 0) {
-			scores = 50;
+			interval = 50;
 		} else if (score == 10) {
-			scores = 48;
+			interval = 48;
 		}
 		if (score == 20) {
-			scores = 46;
+			interval = 46;
 		} else if (score == 30) {
-			scores = 44;
+			interval = 44;
 		}
 		if (score == 40) {
-			scores = 42;
+			interval = 42;
 		} else if (score == 50) {
-			scores = 40;
+			interval = 40;
 		}
 		if (score == 65) {
-			scores = 38;
+			interval = 38;
 		} else if (score == 100) {
-			scores = 36;
+			interval = 36;
 		}
 		if (score == 150) {
-			scores = 34;
+			interval = 34;
 		} else if (score == 200) {
-			scores = 32;
+			interval = 32;
 		}
 		if (score == 260) {
-			scores = 30;
+			interval = 30;
 		} else if (score == 300) {
-			scores = 28;
+			interval = 28;
 		}
 		if (score == 360) {
-			scores =  26;
+			interval =  26;
 		} else if (score > 400 && score <= 480) {
-			scores = 24;
+			interval = 24;
 		} else if (score > 480 && score <= 560) {
-			scores = 22;
+			interval = 22;
 		} else if (score > 560 && score <= 640) {
-			scores = 18;
+			interval = 18;
 		} else if (score > 640 && score <= 700) {
-			scores = 14;
+			interval = 14;
 		} else if (score > 700) {
-			scores = 10;
+			interval = 10;
 		}
 
 	}

@@ -34,7 +34,7 @@ public class GameBScript : MonoBehaviour
 
     int rand;
     int score;
-    int scores;
+    int interval;
     int time;
     int alienrand;
     int alientime;
@@ -244,9 +244,9 @@ public class GameBScript : MonoBehaviour
             }
             // time is incremented before the other conditions are checked, so it keeps counting
             // during a miss animation or after game over. When the animation ends, a tick usually
-            // fires at once. scores is the number of frames between ticks: at score 0 it is 50, so
+            // fires at once. interval is the number of frames between ticks: at score 0 it is 50, so
             // a tick comes every 51 unpaused frames.
-            if (++time > scores && xint<6 && !sosbool[0] && !sosbool[1])
+            if (++time > interval && xint<6 && !sosbool[0] && !sosbool[1])
             {
                 // audiobool is reset at the start of every tick. Jld clears it when a catch or
                 // miss sound plays, and the check below then skips the roll sound for that tick so
@@ -559,85 +559,85 @@ public class GameBScript : MonoBehaviour
     /// <summary>
     /// Maps score to frames per tick; a lower value means a faster game. Up to 360 the match is
     /// exact, so a value holds until the next listed score. This works because score only ever
-    /// rises by one. For example, scores stays 40 for scores 50 to 64. From 361 to 400 it stays 26.
+    /// rises by one. For example, interval stays 40 for score 50 to 64. From 361 to 400 it stays 26.
     /// Above 400 the ranges are rechecked every frame: score 500 gives 22, and anything over 700
     /// gives 10, a tick every 11 frames.
     /// </summary>
     protected void Scores()
     {
         // Each if/else-if pair is independent of the next pair. Since score has only one value, at
-        // most one branch in the whole method sets scores.
+        // most one branch in the whole method sets interval.
         if (score==0)
         {
-            scores=50;
+            interval=50;
         }
         else if (score==10) 
         {                
-            scores=48;
+            interval=48;
         }
         if (score==20)
         {
-            scores=46;
+            interval=46;
         }
         else if (score==30) 
         {                
-            scores=44;
+            interval=44;
         }
         if (score==40)
         {                
-            scores=42;
+            interval=42;
         }
         else if (score==50) 
         {                
-            scores=40;
+            interval=40;
         }
         if (score==65)
         {                
-            scores=38;
+            interval=38;
         }
         else if (score==100) 
         {                
-            scores=36;
+            interval=36;
         }
         if (score==150)
         {                
-            scores=34;
+            interval=34;
         }
         else if (score==200) 
         {                
-            scores=32;
+            interval=32;
         }
         if (score==260)
         {                
-            scores=30;
+            interval=30;
         }
         else if (score==300) 
         {                
-            scores=28;
+            interval=28;
         }
         if (score==360)
         {                
-            scores=26;
+            interval=26;
         }
         else if (score>700) 
         {                
-            scores=10;
+            interval=10;
         }
         else if (score>640) 
         {                
-            scores=14;
+            interval=14;
         }
         else if (score>560) 
         {                
-            scores=18;
+            interval=18;
         }
         else if (score>480) 
         {                
-            scores=22;
+            interval=22;
         }
         else if (score>400) 
         {                
-            scores=24;
+            interval=24;
         }
     }
 
